@@ -24,6 +24,7 @@ internal class RaceHubElevater
             p.StartInfo.Arguments = "-install";
             p.StartInfo.UseShellExecute = true;
             p.Start();
+            p.WaitForExit();
         }
         sc = ServiceController.GetServices().FirstOrDefault(x => x.DisplayName == "RaceHubStartTask") ?? null;
         if (sc == null) { return; }
@@ -32,6 +33,7 @@ internal class RaceHubElevater
         var timerCount = 0;
         while (sc.Status != ServiceControllerStatus.Running) {
             Thread.Sleep(1);
+            sc.Refresh();
             if (++timerCount > timeOut) {
                 return;
             }
